@@ -117,7 +117,7 @@ namespace UnityEngine {
 
 		// Moves a share deltaTime / smoothTime of the way, all of it when smoothTime is within a step.
 		public static Vector3 SmoothDamp (Vector3 current, Vector3 target, ref Vector3 velocity, float smoothTime) {
-			var next = current + (target - current) * Math.Min (1f, Time.deltaTime / Math.Max (smoothTime, Time.deltaTime));
+			var next = current + (target - current) * (Time.deltaTime / Math.Max (smoothTime, Time.deltaTime));
 			velocity = (next - current) * (1 / Time.deltaTime);
 			return next;
 		}
