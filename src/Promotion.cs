@@ -17,9 +17,9 @@ public class Promotion : MonoBehaviour {
 	public void RandomPromot(){
 		// Integer Random.Range excludes the max; url must be at least as long as sprite, in
 		// matching order.
-		var indexation = Random.Range(0, sprite.Length);
-		images.sprite = sprite[indexation];
-		link = url [indexation];
+		var index = Random.Range(0, sprite.Length);
+		images.sprite = sprite[index];
+		link = url [index];
 	}
 	public void DownloadThisGames(){
 		Application.OpenURL(link);
