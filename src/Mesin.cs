@@ -50,9 +50,9 @@ public class Mesin : MonoBehaviour {
 				Sounds.mute = false;
 			}
 		}
-		float tempSpeed = Mathf.Abs (mesin [0].jointSpeed);
+		float wheelSpeed = Mathf.Abs (mesin [0].jointSpeed);
 		// Example: joint speed 1000 gives 1000 × 0.001 × 2 = 2; the result is clamped to 0.5..5.
-		float engineSound = Mathf.Abs (tempSpeed * facktor * 2f);
+		float engineSound = Mathf.Abs (wheelSpeed * facktor * 2f);
 		Sounds.pitch = Mathf.Clamp (engineSound, lowPitch, highPitch);
 	}
 
