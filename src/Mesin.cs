@@ -9,14 +9,14 @@ public class Mesin : MonoBehaviour {
 	private float AkselerasiMesin;
 	[SerializeField]
 	private float MaxSpeed;
-	private const float breakeSpeed = 0;
+	private const float brakeSpeed = 0;
 
 	private WheelJoint2D[] mesin;
 	private JointMotor2D piston;
 	private AudioSource Sounds;
 	private const float lowPitch = 0.5f;
 	private const float highPitch = 5f;
-	private const float facktor = 0.001f;
+	private const float factor = 0.001f;
 
 
 	private void Awake (){
@@ -52,7 +52,7 @@ public class Mesin : MonoBehaviour {
 		}
 		float wheelSpeed = Mathf.Abs (mesin [0].jointSpeed);
 		// Example: joint speed 1000 gives 1000 × 0.001 × 2 = 2; the result is clamped to 0.5..5.
-		float engineSound = Mathf.Abs (wheelSpeed * facktor * 2f);
+		float engineSound = Mathf.Abs (wheelSpeed * factor * 2f);
 		Sounds.pitch = Mathf.Clamp (engineSound, lowPitch, highPitch);
 	}
 
@@ -68,11 +68,11 @@ public class Mesin : MonoBehaviour {
 		} else if (remBelakang){
 			mesin [0].useMotor = true;
 			// Motor on at zero speed holds the wheel, acting as a brake.
-			piston.motorSpeed = breakeSpeed;
+			piston.motorSpeed = brakeSpeed;
 			mesin [0].motor = piston;
 		} else{
 			// With neither button held, the motor is switched off so the wheel rolls freely.
-			piston.motorSpeed = breakeSpeed;
+			piston.motorSpeed = brakeSpeed;
 			mesin [0].motor = piston;
 			mesin [0].useMotor = false;
 		}
